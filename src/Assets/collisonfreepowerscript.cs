@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class collisonfreepowerscript : MonoBehaviour {
+	public GameObject[] collisonfreepowergameobject;
+	public Transform[] positionarr;
+
+	private int gamelifecomingcountr;
+	private int position;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		if (carscript.coincounter > levelscript.testlevel [4]) {
+			gamelifecomingcountr++;
+			if (gamelifecomingcountr > 1000) {
+				position = UnityEngine.Random.Range (0, 2);
+
+				Initiallifepower (position);
+				gamelifecomingcountr = -400;
+
+			}
+		}
+		
+	}
+
+
+
+	void Initiallifepower(int randpositioncar)
+	{
+		if (!carscript.gameover && !gamepauseuihandlescript.gamepausestate && !collisonfreepowermoov.colisionstate) {
+			Instantiate (collisonfreepowergameobject [0], positionarr [0].position, Quaternion.identity);
+		} 
+        
+	}
+}
