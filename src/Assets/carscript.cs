@@ -283,7 +283,7 @@ public class carscript : MonoBehaviour
         if (caeselection.carselectcounter == 3)
         {
             GameObject.Find("car1").transform.position = new Vector3(119.4f, GameObject.Find("car1").transform.position.y, GameObject.Find("car1").transform.position.z);
-            GameObject.Find("car2").transform.position = new Vector3(119.0f, GameObject.Find("car2").transform.position.y, GameObject.Find("car2").transform.position.z);
+            GameObject.Find("car2").transform.position = new Vector3(119.4f, GameObject.Find("car2").transform.position.y, GameObject.Find("car2").transform.position.z);
             GameObject.Find("car3").transform.position = new Vector3(0.1f, GameObject.Find("car1").transform.position.y, GameObject.Find("car1").transform.position.z);
             accleration = 3;
         }
