@@ -209,6 +209,7 @@ public class race
 		Assert.False(carscript.gameover);
 		play.run("hit enemycar");
 		Assert.True(carscript.gameover);
+		Assert.Equal(0, play.count("collisionfree"));
 	}
 
 	[Fact]
@@ -249,6 +250,11 @@ public class race
 		z = enemy.position.z;
 		play.run("frames 10");
 		Assert.Equal(z - 2.2f, enemy.position.z, 3);
+		carscript.coincounter = 1600;
+		enemy.GetComponent<enemyscript>().cargenerationcount();
+		z = enemy.position.z;
+		play.run("click accelerate touchdown");
+		Assert.Equal(z - 0.302f, enemy.position.z, 3);
 	}
 
 	[Fact]

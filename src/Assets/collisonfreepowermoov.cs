@@ -46,7 +46,7 @@ public class collisonfreepowermoov : MonoBehaviour {
 
                 if (countercolisionfree > 380)
                 {
-                    Destroy(this);
+                    Destroy(this.gameObject);
                     countercolisionfree = 0;
                     colisionstate = false;
                 }

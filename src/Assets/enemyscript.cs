@@ -50,14 +50,14 @@ public class enemyscript : MonoBehaviour {
 			carspeed = 0.2f;
 			
 		}
-		if (carscript.coincounter > levelscript.testlevel [2]) {
+		if (carscript.coincounter > levelscript.testlevel [2] && carscript.coincounter <= levelscript.testlevel [3]) {
 			carspeed = 0.25f;
 			
-		} else if (carscript.coincounter > levelscript.testlevel [3]) {
+		} else if (carscript.coincounter > levelscript.testlevel [3] && carscript.coincounter <= levelscript.testlevel [4]) {
 			
 			carspeed = 0.29f;
 			
-		} else if (carscript.coincounter > levelscript.testlevel [4]) {
+		} else if (carscript.coincounter > levelscript.testlevel [4] && carscript.coincounter <= levelscript.testlevel [5]) {
 			
 			carspeed = 0.3f;
 			
