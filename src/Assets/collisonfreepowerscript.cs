@@ -4,7 +4,7 @@ public class collisonfreepowerscript : MonoBehaviour {
 	public GameObject[] collisonfreepowergameobject;
 	public Transform[] positionarr;
 
-	private int gamelifecomingcountr;
+	private int collisonfreecomingcountr;
 	private int position;
 
 	// Use this for initialization
@@ -15,12 +15,12 @@ public class collisonfreepowerscript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (carscript.coincounter > levelscript.testlevel [4]) {
-			gamelifecomingcountr++;
-			if (gamelifecomingcountr > 1000) {
+			collisonfreecomingcountr++;
+			if (collisonfreecomingcountr > 1000) {
 				position = UnityEngine.Random.Range (0, 2);
 
-				Initiallifepower (position);
-				gamelifecomingcountr = -400;
+				Initialcollisonfreepower (position);
+				collisonfreecomingcountr = -400;
 
 			}
 		}
@@ -29,7 +29,7 @@ public class collisonfreepowerscript : MonoBehaviour {
 
 
 
-	void Initiallifepower(int randpositioncar)
+	void Initialcollisonfreepower(int randpositioncar)
 	{
 		if (!carscript.gameover && !gamepauseuihandlescript.gamepausestate && !collisonfreepowermoov.colisionstate) {
 			Instantiate (collisonfreepowergameobject [0], positionarr [0].position, Quaternion.identity);

@@ -19,12 +19,12 @@ public class magnetgeneration : MonoBehaviour {
 		if (carscript.coincounter > levelscript.testlevel [ 3]) {
 			magnetcomingcountr++;
 			if (magnetcomingcountr > 1500) {
-				Initiallifepower ();
+				Initialmagnet ();
 				magnetcomingcountr = -700;
 			}
 		}
 	}
-	void Initiallifepower()
+	void Initialmagnet()
 	{
 		if (!(carscript.gameover || gamepauseuihandlescript.gamepausestate)) {
 			Instantiate (magnet [2], positionarr [2].position, Quaternion.identity);
