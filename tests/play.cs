@@ -20,7 +20,7 @@ static class play
 		PlayerPrefs.SetInt("gamecoin", coins);
 		PlayerPrefs.SetInt("gamehighscore", 0);
 		gamepauseuihandlescript.reinitializevalue();
-		carscript.coincounter = hardlescarscript.counterhrdles = carscript.magnetcouner = 0;
+		carscript.coincounter = hardlescarscript.counterhrdles = carscript.magnetcounter = 0;
 		new hardlescarscript().cargenerationcount();
 		carscript.magnetstate = Roadspeedincrease.moovstate = speedscript.speedstate = Soundoption.steerstate = false;
 		Soundoption.soundstate = Soundoption.musicstate = true;

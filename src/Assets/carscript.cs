@@ -35,7 +35,7 @@ public class carscript : MonoBehaviour
     public static bool gamestop;
 
     //values are related to magnet functionality
-    public static int magnetcouner=0;
+    public static int magnetcounter=0;
     public static bool magnetstate=false;
 
     Hashtable hashref = new Hashtable();
@@ -69,14 +69,14 @@ public class carscript : MonoBehaviour
         {
             GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().Pause();
         }
-        if (magnetstate && magnetcouner <= 1600)
+        if (magnetstate && magnetcounter <= 1600)
         {
-            magnetcouner++;
-            if (magnetcouner > 1600)
+            magnetcounter++;
+            if (magnetcounter > 1600)
             {
                 iTween.MoveBy(GameObject.Find("magnetui"), new Vector3(-3.7f, 0, 0), 2);
                 magnetstate = false;
-                magnetcouner = 0;
+                magnetcounter = 0;
             }
 
         }
@@ -195,7 +195,7 @@ public class carscript : MonoBehaviour
 
         if (coll.gameObject.tag.Equals("enemycar"))
         {
-            if (collisonfreepowermoov.colisionstate)
+            if (collisonfreepowermoov.collisionstate)
             {
 
                 Destroy(coll.gameObject);
@@ -224,7 +224,7 @@ public class carscript : MonoBehaviour
         {
             coll.gameObject.GetComponent<Collider>().isTrigger = true;
             coll.gameObject.transform.localScale = new Vector3(4, 4, 4);
-            collisonfreepowermoov.colisionstate = true;
+            collisonfreepowermoov.collisionstate = true;
         }
 
     }

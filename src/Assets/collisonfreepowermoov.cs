@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class collisonfreepowermoov : MonoBehaviour {
 
-	public static bool colisionstate=false;
+	public static bool collisionstate=false;
     public int countercolisionfree;
 
 	// Use this for initialization
@@ -15,7 +15,7 @@ public class collisonfreepowermoov : MonoBehaviour {
 	
 		 if(!carscript.gameover && !gamepauseuihandlescript.gamepausestate)
         {
-            if (!colisionstate)
+            if (!collisionstate)
             {
                 iTween.MoveBy(this.gameObject, new Vector3(0, 0, -80), 40);
             }
@@ -48,7 +48,7 @@ public class collisonfreepowermoov : MonoBehaviour {
                 {
                     Destroy(this.gameObject);
                     countercolisionfree = 0;
-                    colisionstate = false;
+                    collisionstate = false;
                 }
             }
 		}

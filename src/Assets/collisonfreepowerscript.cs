@@ -31,7 +31,7 @@ public class collisonfreepowerscript : MonoBehaviour {
 
 	void Initialcollisonfreepower(int randpositioncar)
 	{
-		if (!carscript.gameover && !gamepauseuihandlescript.gamepausestate && !collisonfreepowermoov.colisionstate) {
+		if (!carscript.gameover && !gamepauseuihandlescript.gamepausestate && !collisonfreepowermoov.collisionstate) {
 			Instantiate (collisonfreepowergameobject [0], positionarr [0].position, Quaternion.identity);
 		} 
         

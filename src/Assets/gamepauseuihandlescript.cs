@@ -19,7 +19,7 @@ public class gamepauseuihandlescript : MonoBehaviour {
 
 	Hashtable hashref = new Hashtable();
 
-	bool gameconterstart;
+	bool gamecounterstart;
 
 	// Use this for initialization
 	void Start () {
@@ -53,7 +53,7 @@ public class gamepauseuihandlescript : MonoBehaviour {
 
         Debug.Log("update here" + GameObject.Find("pausediologue").transform.position.x);
       
-        if (!gameconterstart)
+        if (!gamecounterstart)
         {
             stratgametext();
         }
@@ -121,7 +121,7 @@ public class gamepauseuihandlescript : MonoBehaviour {
   public static  void reinitializevalue()
     {
 
-        collisonfreepowermoov.colisionstate = false;
+        collisonfreepowermoov.collisionstate = false;
         carscript.gamelifecounter = 1;
         Time.timeScale = 1;
         gamepausestate = true;
@@ -227,7 +227,7 @@ public class gamepauseuihandlescript : MonoBehaviour {
 		{
 			
 			gamepausestate=false;
-			gameconterstart=true;
+			gamecounterstart=true;
 			counterscale=0;
 		}
 
