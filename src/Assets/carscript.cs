@@ -67,7 +67,7 @@ public class carscript : MonoBehaviour
 
         if (gamelifecounter < 1)
         {
-            GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().Pause();
+            GameObject.Find("Main Camera").GetComponent<AudioSource>().Pause();
         }
         if (magnetstate && magnetcounter <= 1600)
         {
@@ -240,7 +240,7 @@ public class carscript : MonoBehaviour
 
             if (Soundoption.soundstate == true)
             {
-                GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().PlayOneShot(coinsound);
+                GameObject.Find("Main Camera").GetComponent<AudioSource>().PlayOneShot(coinsound);
              
                 Debug.Log("herre sound");
             }
@@ -321,7 +321,7 @@ public class carscript : MonoBehaviour
             if (Soundoption.soundstate == true)
             {
 
-                GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().PlayOneShot(caraccedentsound);
+                GameObject.Find("Main Camera").GetComponent<AudioSource>().PlayOneShot(caraccedentsound);
 
                 gamelifecounter = 1;
             }

@@ -84,7 +84,7 @@ public class gamepauseuihandlescript : MonoBehaviour {
 
 	public void gamepause()
 	{
-		GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().Pause();
+		GameObject.Find("Main Camera").GetComponent<AudioSource>().Pause();
 		backgroundmusicpause(); if (!carscript.gameover) {
 			
 
@@ -164,10 +164,10 @@ public class gamepauseuihandlescript : MonoBehaviour {
 	{
 		if (Soundoption.musicstate == true) {
 			if (!carscript.gameover) {
-				GameObject.Find ("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource> ().Play ();
+				GameObject.Find ("Main Camera").GetComponent<AudioSource>().Play ();
 			}
 		} else {
-			GameObject.Find ("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource> ().Pause ();
+			GameObject.Find ("Main Camera").GetComponent<AudioSource>().Pause ();
 			
 		}
 
@@ -175,12 +175,12 @@ public class gamepauseuihandlescript : MonoBehaviour {
 	public void backgroundmusicpause()
 	{
 		if (Soundoption.musicstate == false) {
-			GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().Pause();
+			GameObject.Find("Main Camera").GetComponent<AudioSource>().Pause();
 			
 		}
 		else if (gamepausestate==true || carscript.gameover) {
 
-			GameObject.Find("Main Camera").GetComponent<AudioSource>().GetComponent<AudioSource>().Pause();
+			GameObject.Find("Main Camera").GetComponent<AudioSource>().Pause();
 
 		}
 
