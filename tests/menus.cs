@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// jobs 1-7: splash, ads, car select, level select, about, more apps, options
+// the menus: splash, ads, car select, level select, about, more apps, options
 public class menus
 {
 	[Fact]

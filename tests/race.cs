@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// jobs 8-18: the race
 public class race
 {
 	[Fact]
